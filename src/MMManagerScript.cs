@@ -42,7 +42,7 @@ public class MMManagerScript : MonoBehaviour
         // 1 and 2 and marks 3.
         if(unlockedLevels < levelLocks.Length-1)
         {
-            GameObject go = Instantiate(unlockNext,levelLocks[unlockedLevels+1].transform);
+            Instantiate(unlockNext,levelLocks[unlockedLevels+1].transform);
         }
         for(int i=1; i <= unlockedLevels;i++)
         {
