@@ -26,8 +26,7 @@ public class MMManagerScript : MonoBehaviour
 
         // One-shot flag: the mode select panel opens once, then the flag is cleared so later
         // visits start normally.
-        int isModeSelectGO = PlayerPrefs.GetInt("isModeSelect");
-        if(isModeSelectGO == 1)
+        if(PlayerPrefs.GetInt("isModeSelect") == 1)
         {
             modeSelectGO.SetActive(true);
             PlayerPrefs.SetInt("isModeSelect", 0);
