@@ -7,7 +7,7 @@ public static class Program
     {
         var menu = new MMManagerScript { component = new AudioSource(), levelLocks = new GameObject[5],
             unlockNext = new GameObject("UnlockNext"), modeSelectGO = new GameObject("ModeSelect") };
-        for (int i = 0; i < 5; i++) menu.levelLocks[i] = new GameObject("Lock" + i);
+        for (int i = 0; i < menu.levelLocks.Length; i++) menu.levelLocks[i] = new GameObject("Lock" + i);
         menu.SendMessage("Start");
         // A frame a line: a key or a click, then Update.
         for (string line; !Application.hasQuit && (line = Console.ReadLine()) != null;)
