@@ -19,11 +19,8 @@ namespace UnityEngine
     {
         public object component;
         public T GetComponent<T>() => (T)component;
-        public static GameObject Instantiate(GameObject original, GameObject parent)
-        {
+        public static void Instantiate(GameObject original, GameObject parent) =>
             Console.WriteLine(original.name + " placed on " + parent.name);
-            return original;
-        }
         public void StartCoroutine(IEnumerator routine) { while (routine.MoveNext()) { } }
         public void SendMessage(string methodName, object value = null)
         {
